@@ -451,6 +451,12 @@ namespace rfcInstaller {
 		}
 	}
 
+	enum ParlorType {
+		IsParlor,
+		IsVms,
+		IsTiedup
+	}
+
 	class MilkingSystem {
 		public readonly string name;
 		public readonly DelProConfiguration configuration;

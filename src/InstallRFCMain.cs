@@ -202,13 +202,14 @@ namespace rfcInstaller
         /// </summary>
         void checkFarmData()
         {
-            // This block returns nothing, so the code below may re-enable buttonNext. In that case
-            // the download message stays only if a later branch leaves the button text alone.
+            // This block returns, because every branch below sets the button text and would
+            // replace the download message.
             if (server.UpdatedInstallerDownloading) {
                 buttonNext.Enabled = false;
                 buttonNext.Text = "Downloading update, please wait...";
                 groupBoxFarmInfo.Enabled = false;
                 groupBoxLicenseInfo.Enabled = false;
+                return;
             }
 
             if (currentStep == Steps.Exit)
@@ -301,10 +302,6 @@ namespace rfcInstaller
                     if (textBoxPhone.Text.Length == 0)
                     {
                         textBoxPhone.Text = cInfo.phone;
-                    }
-                    if (textBoxAddress1.Text.Length == 0)
-                    {
-                        textBoxAddress1.Text = cInfo.systemAbbrivation;
                     }
                     if (textBoxZip.Text.Length == 0)
                     {
