@@ -1,8 +1,11 @@
 extern alias standin;
 
+using Microsoft.Win32;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -29,6 +32,29 @@ namespace rfcInstaller.Tests
             form.Show();
             settle();
         }
+
+        /// <summary>
+        /// The key taken as accepted, as the licence check's own result sets it, and the
+        /// mandatory farm data filled in; the agent's package is downloaded.
+        /// </summary>
+        public void acceptKeyAndFillFarm()
+        {
+            set("licenseIsValid", true);
+            set("productKey", KEY);
+            tick();
+            get<TextBox>("textBoxFarmname").Text = "Hill";
+            get<TextBox>("textBoxOwnerName").Text = "Anna Berg";
+            get<TextBox>("textBoxEmail").Text = "anna@example.com";
+            get<TextBox>("textBoxDescription").Text = "Barn";
+            get<ComboBox>("comboBoxCountry").SelectedIndex = 0;
+            get<ComboBox>("comboBoxAdminRegion").SelectedIndex = 0;
+            get<ComboBox>("comboBoxSystem").SelectedIndex = 2;
+            waitFor(() => server.LmiMsiDownloaded);
+            call("checkFarmData");
+        }
+
+        public const string KEY = "ABCD-1234-EFGH-5678";
+        public const string PC_NAME = "SES-HER-HILL-BARN";
 
         public Server server
         {
@@ -82,8 +108,59 @@ namespace rfcInstaller.Tests
 
         public void Dispose()
         {
-            form.Close();
+            if (!form.IsDisposed)
+            {
+                form.Close();
+            }
             form.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// Closes the message boxes that this thread shows, from inside their modal loop, and keeps
+    /// their texts.
+    /// </summary>
+    sealed class MessageBoxes : IDisposable
+    {
+        public readonly List<string> texts = new List<string>();
+        private readonly System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+
+        public MessageBoxes()
+        {
+            timer.Tick += (sender, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToArray())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(box));
+                    box.Close();
+                }
+            };
+            timer.Start();
+        }
+
+        public void Dispose()
+        {
+            timer.Dispose();
+        }
+    }
+
+    /// <summary>
+    /// The agent's uninstall entry, as the Windows Installer stand-in writes it into Mono's
+    /// registry for the stand-in package.
+    /// </summary>
+    static class Agent
+    {
+        public const string UNINSTALL_KEY = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Uninstall";
+        public const string PRODUCT_CODE = "{6A1C4B7E-2D35-4F0B-9C61-8E2A7D3B5F10}";
+
+        public static RegistryKey open()
+        {
+            return Registry.LocalMachine.OpenSubKey(UNINSTALL_KEY + "\\" + PRODUCT_CODE);
+        }
+
+        public static void remove()
+        {
+            Registry.LocalMachine.DeleteSubKeyTree(UNINSTALL_KEY + "\\" + PRODUCT_CODE, false);
         }
     }
 
