@@ -19,7 +19,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void aKeyPressThatWouldBreakTheFieldsRuleIsRefused()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 Assert.True(refused(installer, "textBoxFarmname_KeyPress", '<'));
@@ -34,7 +34,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void aBrokenMandatoryFieldTurnsRedAndKeepsNextDisabled()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.acceptKeyAndFillFarm();
@@ -56,7 +56,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void leavingAFieldTidiesIt()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.get<TextBox>("textBoxFarmname").Text = "  Hill   Top  Farm ";
@@ -74,7 +74,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void theComputerNameIsRegionSystemFarmAndDescriptionInUpperCase()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.get<TextBox>("textBoxFarmname").Text = "Hill Top-2";

@@ -51,11 +51,25 @@ namespace rfcInstaller.Tests
         }
 
         [Fact]
+        public void theAgentsUserIsHiddenFromTheLogOnScreen()
+        {
+            const string USER_LIST = @"SOFTWARE\Microsoft\Windows NT\CurrentVersion\Winlogon\SpecialAccounts\UserList";
+            using (RegistryKey users = Registry.LocalMachine.CreateSubKey(USER_LIST))
+            {
+                users.DeleteValue("LogMeInRemoteUser", false);
+            }
+            using (Installer installer = new Installer())
+            using (RegistryKey users = Registry.LocalMachine.OpenSubKey(USER_LIST))
+            {
+                Assert.Equal(0, users.GetValue("LogMeInRemoteUser"));
+            }
+        }
+
+        [Fact]
         public void acceptingTheTermsAsksToReserveTheKeyWhichTheLicenceStandInRefuses()
         {
-            using (StandIn.start())
+            using (StandIn standIn = new StandIn())
             using (Installer installer = new Installer())
-            using (ConsoleLog log = new ConsoleLog())
             {
                 installer.acceptKeyAndFillFarm();
                 installer.get<Button>("buttonNext").PerformClick();
@@ -64,8 +78,8 @@ namespace rfcInstaller.Tests
 
                 Assert.True(form.IsDisposed);
                 Assert.Equal("Failed to register Product Key.", installer.get<ToolStripStatusLabel>("toolStripStatusLabel").Text);
-                Assert.Contains("product key " + Installer.KEY + " not reserved", log.ToString());
-                Assert.DoesNotContain("registered", log.ToString());
+                standIn.logged("product key " + Installer.KEY + " not reserved");
+                Assert.DoesNotContain("registered", standIn.log);
                 Assert.False(installer.get<bool>("installationInProgress"));
                 Assert.Equal("Install LogMeIn", installer.text("buttonNext"));
             }
@@ -74,9 +88,8 @@ namespace rfcInstaller.Tests
         [Fact]
         public void decliningTheTermsOnlyCloses()
         {
-            using (StandIn.start())
+            using (StandIn standIn = new StandIn())
             using (Installer installer = new Installer())
-            using (ConsoleLog log = new ConsoleLog())
             {
                 installer.acceptKeyAndFillFarm();
                 installer.get<Button>("buttonNext").PerformClick();
@@ -84,7 +97,7 @@ namespace rfcInstaller.Tests
                 click(form, "buttonDecline");
 
                 Assert.True(form.IsDisposed);
-                Assert.DoesNotContain("reserved", log.ToString());
+                Assert.DoesNotContain("reserved", standIn.log);
                 Assert.Equal("Install LogMeIn", installer.text("buttonNext"));
             }
         }
@@ -104,9 +117,8 @@ namespace rfcInstaller.Tests
         public void theAgentIsInstalledWithTheComputerNameAndTheRegionsCodeAndRegisteredTwice()
         {
             File.Delete(INFO_FILE);
-            using (StandIn.start())
+            using (StandIn standIn = new StandIn())
             using (Installer installer = new Installer())
-            using (ConsoleLog log = new ConsoleLog())
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 installer.acceptKeyAndFillFarm();
@@ -124,8 +136,8 @@ namespace rfcInstaller.Tests
                 string info = File.ReadAllText(INFO_FILE);
                 Assert.Contains("<ComputerName>" + Installer.PC_NAME + "</ComputerName>", info);
                 Assert.Contains("<ProductKey>" + Installer.KEY + "</ProductKey>", info);
-                Assert.Contains("installation done: False", log.ToString());
-                Assert.Contains("installation done: True", log.ToString());
+                standIn.logged("installation done: False");
+                standIn.logged("installation done: True");
 
                 installer.get<Button>("buttonNext").PerformClick();
                 Assert.True(installer.form.IsDisposed);
@@ -135,9 +147,8 @@ namespace rfcInstaller.Tests
         [Fact]
         public void inTestModeTheDebugCodeAndStrongAccessCodeAreUsedAndTheFinalRegistrationIsSkipped()
         {
-            using (StandIn.start())
+            using (StandIn standIn = new StandIn())
             using (Installer installer = new Installer())
-            using (ConsoleLog log = new ConsoleLog())
             using (MessageBoxes boxes = new MessageBoxes())
             {
                 Server.ServerClientDebugFlag = true;
@@ -154,21 +165,21 @@ namespace rfcInstaller.Tests
                     Assert.Equal("Debug42", agent.GetValue("DEPLOYID"));
                     Assert.Equal(accessCode("LmiAccessCodeStrong"), agent.GetValue("ACCESSCODE"));
                 }
-                Assert.Contains("installation done: False", log.ToString());
-                Assert.DoesNotContain("installation done: True", log.ToString());
+                standIn.logged("installation done: False");
+                Assert.DoesNotContain("installation done: True", standIn.log);
             }
         }
 
         [Fact]
         public void anInstalledAgentIsUninstalledAndTheInstallOfferedAgain()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.acceptKeyAndFillFarm();
                 Assert.Equal(0, runMsiexec("/i \"" + Path.Combine(Path.GetTempPath(), "LogMeIn.msi") + "\" /quiet"));
             }
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.acceptKeyAndFillFarm();
@@ -185,7 +196,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void aFailedUninstallLeavesOnlyExit()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.set("LogMeInAlreadyInstalled", true);
@@ -213,7 +224,7 @@ namespace rfcInstaller.Tests
         {
             string zip = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "KasperskyAV.zip");
             File.Delete(zip);
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.acceptKeyAndFillFarm();

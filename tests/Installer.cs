@@ -1,12 +1,12 @@
-extern alias standin;
-
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -164,38 +164,58 @@ namespace rfcInstaller.Tests
         }
     }
 
-    static class StandIn
-    {
-        /// <summary>
-        /// The service stand-in, in this process, at the address in App.config.
-        /// </summary>
-        public static IDisposable start(params string[] args)
-        {
-            return standin::RfcService.Program.start(args);
-        }
-    }
-
     /// <summary>
-    /// What this process writes to the console, the stand-in's log among it.
+    /// The service stand-in, run as the README runs it: its own process, beside the tests, at the
+    /// address in App.config. Its console log is kept.
     /// </summary>
-    sealed class ConsoleLog : IDisposable
+    sealed class StandIn : IDisposable
     {
-        private readonly TextWriter original = Console.Out;
-        private readonly StringWriter log = new StringWriter();
+        private readonly Process process;
+        private readonly StringBuilder output = new StringBuilder();
 
-        public ConsoleLog()
+        public StandIn(params string[] args)
         {
-            Console.SetOut(TextWriter.Synchronized(log));
+            process = Process.Start(new ProcessStartInfo("mono", "RfcService.exe " + string.Join(" ", args.Select(a => "\"" + a + "\"")))
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            });
+            process.OutputDataReceived += (sender, e) =>
+            {
+                lock (output)
+                {
+                    output.AppendLine(e.Data);
+                }
+            };
+            process.BeginOutputReadLine();
+            Installer.waitFor(() => log.Contains("listening") || process.HasExited);
+            Assert.False(process.HasExited, "the stand-in did not start: " + log);
         }
 
-        public override string ToString()
+        public string log
         {
-            return log.ToString();
+            get
+            {
+                lock (output)
+                {
+                    return output.ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// Waits until the stand-in has logged the line.
+        /// </summary>
+        public void logged(string line)
+        {
+            Installer.waitFor(() => log.Contains(line));
         }
 
         public void Dispose()
         {
-            Console.SetOut(original);
+            process.Kill();
+            process.WaitForExit();
+            process.Dispose();
         }
     }
 }

@@ -19,7 +19,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void countryListFillsAndAChosenCountryFillsItsRegionsAndStates()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.tick();
@@ -54,9 +54,8 @@ namespace rfcInstaller.Tests
         [Fact]
         public void aCompleteKeyIsDashedAndRefusedByTheLicenceCheck()
         {
-            using (StandIn.start())
+            using (StandIn standIn = new StandIn())
             using (Installer installer = new Installer())
-            using (ConsoleLog log = new ConsoleLog())
             {
                 installer.tick();
                 TextBox key = installer.get<TextBox>("textBoxLicenseKey");
@@ -66,7 +65,7 @@ namespace rfcInstaller.Tests
                 key.Text = "ABCD1234EFGH5678";
                 Assert.Equal(Installer.KEY, key.Text);
                 Assert.Equal(Color.Red, key.BackColor);
-                Assert.Contains("product key " + Installer.KEY + " refused", log.ToString());
+                standIn.logged("product key " + Installer.KEY + " refused");
                 Assert.Equal("Enter product key", installer.text("buttonNext"));
                 Assert.False(installer.get<GroupBox>("groupBoxFarmInfo").Enabled);
             }
@@ -77,7 +76,7 @@ namespace rfcInstaller.Tests
         {
             string msi = Path.Combine(Path.GetTempPath(), "LogMeIn.msi");
             File.Delete(msi);
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.tick();
@@ -90,7 +89,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void aNewerInstallerIsShownAsDownloading()
         {
-            using (StandIn.start("rfcInstaller.exe", "22"))
+            using (new StandIn("rfcInstaller.exe", "22"))
             using (Installer installer = new Installer())
             {
                 installer.call("checkFarmData");
@@ -98,7 +97,7 @@ namespace rfcInstaller.Tests
                 Assert.False(installer.get<Button>("buttonNext").Enabled);
                 Assert.False(installer.get<GroupBox>("groupBoxLicenseInfo").Enabled);
             }
-            using (StandIn.start("rfcInstaller.exe", "21"))
+            using (new StandIn("rfcInstaller.exe", "21"))
             using (Installer installer = new Installer())
             {
                 Assert.False(installer.server.UpdatedInstallerDownloading);
@@ -123,7 +122,7 @@ namespace rfcInstaller.Tests
                 File.Copy(file, Path.Combine(folder, Path.GetFileName(file)));
             }
             string program = Path.Combine(folder, "rfcInstaller.exe");
-            using (StandIn.start(program, "22"))
+            using (new StandIn(program, "22"))
             using (Process installer = Process.Start(new ProcessStartInfo("mono", "\"" + program + "\"") { UseShellExecute = false }))
             {
                 Assert.True(installer.WaitForExit(30000));
@@ -146,18 +145,17 @@ namespace rfcInstaller.Tests
         [Fact]
         public void closingTheWindowSaysGoodbye()
         {
-            using (StandIn.start())
-            using (ConsoleLog log = new ConsoleLog())
+            using (StandIn standIn = new StandIn())
             {
                 new Installer().Dispose();
-                Assert.Contains("goodbye from " + Helper.GetMyMacAddress(), log.ToString());
+                standIn.logged("goodbye from " + Helper.GetMyMacAddress());
             }
         }
 
         [Fact]
         public void aRegisteredCustomerComesBackIntoTheEmptyFields()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 installer.tick();

@@ -10,7 +10,7 @@ namespace rfcInstaller.Tests
         [Fact]
         public void windowOpensWithTitleVersionAndTheTenMilkingSystems()
         {
-            using (StandIn.start())
+            using (new StandIn())
             using (Installer installer = new Installer())
             {
                 Assert.Equal("RFC Installer (v21) ", installer.form.Text);

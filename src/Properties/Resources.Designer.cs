@@ -15,8 +15,6 @@ namespace rfcInstaller.Properties
     {
         private static global::System.Resources.ResourceManager resourceMan;
 
-        private static global::System.Globalization.CultureInfo resourceCulture;
-
         [global::System.Diagnostics.CodeAnalysis.SuppressMessageAttribute("Microsoft.Performance", "CA1811:AvoidUncalledPrivateCode")]
         internal Resources()
         {
@@ -40,7 +38,7 @@ namespace rfcInstaller.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("Information", resourceCulture);
+                object obj = ResourceManager.GetObject("Information");
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
@@ -49,7 +47,7 @@ namespace rfcInstaller.Properties
         {
             get
             {
-                object obj = ResourceManager.GetObject("logo", resourceCulture);
+                object obj = ResourceManager.GetObject("logo");
                 return ((global::System.Drawing.Bitmap)(obj));
             }
         }
