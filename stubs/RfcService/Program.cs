@@ -116,25 +116,19 @@ namespace RfcService
         }
     }
 
-    public static class Program
+    static class Program
     {
         /// <summary>
-        /// Opens the service at the installer's endpoint, with the installer's binding settings.
+        /// Serves at the installer's endpoint, with the installer's binding settings, until stopped.
         /// </summary>
-        public static ServiceHost start(string[] args)
+        static void Main(string[] args)
         {
             ChannelEndpointElement endpoint = ((ClientSection)ConfigurationManager.GetSection("system.serviceModel/client")).Endpoints[0];
             RfcStandIn service = new RfcStandIn(args.Length > 1 ? args[0] : null, args.Length > 1 ? int.Parse(args[1]) : 0);
-            ServiceHost host = new ServiceHost(service);
-            host.AddServiceEndpoint(typeof(IRfcService), new BasicHttpBinding(endpoint.BindingConfiguration), endpoint.Address);
-            host.Open();
-            return host;
-        }
-
-        static void Main(string[] args)
-        {
-            using (start(args))
+            using (ServiceHost host = new ServiceHost(service))
             {
+                host.AddServiceEndpoint(typeof(IRfcService), new BasicHttpBinding(endpoint.BindingConfiguration), endpoint.Address);
+                host.Open();
                 Console.WriteLine("RfcService stand-in listening; Ctrl+C stops it.");
                 Thread.Sleep(Timeout.Infinite);
             }
