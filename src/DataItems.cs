@@ -41,13 +41,8 @@ namespace rfcInstaller {
 		public static readonly DelProConfiguration ParlorConfiguration = new DelProConfiguration("Parlor");
 		public static readonly DelProConfiguration StandaloneConfiguration = new DelProConfiguration("Standalone");
 		public static readonly DelProConfiguration TiedupConfiguration = new DelProConfiguration("Tiedup");
-		public static readonly DelProConfiguration VMSConfiguration = new DelProConfiguration("AMR");
-		/// <summary>
-		/// The field names and the display strings of these two are crossed: the field named
-		/// AMRConfiguration holds "VMS" and the field named VMSConfiguration holds "AMR". Anything
-		/// comparing names must take the string values as they stand.
-		/// </summary>
-		public static readonly DelProConfiguration AMRConfiguration = new DelProConfiguration("VMS");
+		public static readonly DelProConfiguration VMSConfiguration = new DelProConfiguration("VMS");
+		public static readonly DelProConfiguration AMRConfiguration = new DelProConfiguration("AMR");
 		public static readonly DelProConfiguration FeedingConfiguration = new DelProConfiguration("Feeding");
 		public static readonly DelProConfiguration[] AllDelProConfigurations = new DelProConfiguration[] { ParlorConfiguration, StandaloneConfiguration, TiedupConfiguration, VMSConfiguration, AMRConfiguration, FeedingConfiguration };
 

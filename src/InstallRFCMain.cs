@@ -962,9 +962,9 @@ namespace rfcInstaller
                 System.Diagnostics.Process process = server.getAVInstallationProcess();
                 process.Start();
                 process.WaitForExit();
-                // There are diffrent exitcodes 3010 for restart exitcode after installation
+                // Success is exitcode 0, 3010 for restart exitcode after installation and
                 // 1641 for exitcode if installation reboots the computer
-                e.Result = true;
+                e.Result = process.ExitCode == 0 || process.ExitCode == 3010 || process.ExitCode == 1641;
             }
             catch (Exception)
             {

@@ -233,9 +233,13 @@ namespace rfcInstaller.Tests
                 Installer.waitFor(() => !installer.get<bool>("AVInstallationInProgress"));
                 Assert.Equal("Kaspersky Anti-virus installation media is missing!", installer.get<ToolStripStatusLabel>("toolStripStatusLabel").Text);
 
+                string setup = Path.Combine(Path.GetTempPath(), "setup.exe");
+                new Microsoft.CSharp.CSharpCodeProvider().CompileAssemblyFromSource(
+                    new System.CodeDom.Compiler.CompilerParameters { GenerateExecutable = true, OutputAssembly = setup },
+                    "static class Setup { static int Main() { return 0; } }");
                 using (ZipArchive media = ZipFile.Open(zip, ZipArchiveMode.Create))
                 {
-                    media.CreateEntryFromFile("msiexec.exe", "setup.exe");
+                    media.CreateEntryFromFile(setup, "setup.exe");
                 }
                 try
                 {

@@ -16,6 +16,10 @@ namespace rfcInstaller.Tests
                 Assert.Equal("RFC Installer (v21) ", installer.form.Text);
                 Assert.Equal("Version: 21", installer.text("labelVersion"));
                 Assert.Equal(10, installer.get<ComboBox>("comboBoxSystem").Items.Count);
+                foreach (MilkingSystem system in installer.get<ComboBox>("comboBoxSystem").Items.Cast<MilkingSystem>().Where(s => s.parlorType == ParlorType.IsVms))
+                {
+                    Assert.Equal(system.abbrivation, system.configuration.name);
+                }
             }
         }
 
