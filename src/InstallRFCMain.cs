@@ -87,8 +87,8 @@ namespace rfcInstaller
             // tick, but only after the previous one has finished, because RunWorkerAsync throws
             // while the worker is busy.
             backgroundWorkerCheckInternet.RunWorkerAsync();
-            addToTitle("RFC Installer (v" + 21 + ")");
-            labelVersion.Text = "Version: " + 21;
+            addToTitle("RFC Installer (v" + Server.INSTALLER_VERSION + ")");
+            labelVersion.Text = "Version: " + Server.INSTALLER_VERSION;
             labelVersion.ForeColor = Color.FromArgb(29, 60, 125);
             checkFarmData();
         }
@@ -861,7 +861,7 @@ namespace rfcInstaller
             sb.Append("\t<ComputerName>").Append(pcName).Append("</ComputerName>\r\n");
             sb.Append("\t<InstallationDateTime>").Append(DateTime.UtcNow.ToString("o")).Append("</InstallationDateTime>\r\n");
             sb.Append("\t<ProductKey>").Append(productKey).Append("</ProductKey>\r\n");
-            sb.Append("\t<InstallerVersion>").Append(21).Append("</InstallerVersion>\r\n");
+            sb.Append("\t<InstallerVersion>").Append(Server.INSTALLER_VERSION).Append("</InstallerVersion>\r\n");
             sb.Append("</RFC>\r\n");
             return sb.ToString();
         }
