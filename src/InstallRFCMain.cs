@@ -506,7 +506,7 @@ namespace rfcInstaller
         /// </summary>
         bool createCustomerOnline(bool installationDone)
         {
-            bool res = server.RegisterLogMeInAccount(productKey, deviceId, getPCName(),
+            return server.RegisterLogMeInAccount(productKey, deviceId, getPCName(),
                                         textBoxFarmname.Text,
                                         textBoxOwnerName.Text,
                                         textBoxEmail.Text,
@@ -522,7 +522,6 @@ namespace rfcInstaller
                                         textBoxDescription.Text,
                                         selectedSystem == null ? "" : selectedSystem.abbrivation,
                                         installationDone);
-            return res;
         }
 
         /// <summary>
@@ -879,8 +878,7 @@ namespace rfcInstaller
                 System.Diagnostics.Process process = server.getLogMeInInstallationProcess(pcName, selectedRegion.logMeInCode, LmiAccessCode);
                 process.Start();
                 process.WaitForExit();
-                int result = process.ExitCode;
-                e.Result = result == 0;
+                e.Result = process.ExitCode == 0;
             }
             catch
             {
@@ -900,10 +898,8 @@ namespace rfcInstaller
                 {
                     createCustomerOnline(true);
                 }
-                string message = "LogMeIn was installed successfully.";
-
                 toolStripStatusLabel.Text = "LogMeIn was installed successfully.";
-                MessageBox.Show(message);
+                MessageBox.Show("LogMeIn was installed successfully.");
             }
             else
             {
